@@ -1,0 +1,7 @@
+namespace CloudModels
+{
+    public class OperationResult
+    {
+        public ResultStatus Status { get; set; }
+    }
+}

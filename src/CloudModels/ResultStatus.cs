@@ -1,0 +1,8 @@
+namespace CloudModels
+{
+    public enum ResultStatus
+    {
+        成功,
+        失败
+    }
+}

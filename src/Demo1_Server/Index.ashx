@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="Demo1_Server.Index" %>
