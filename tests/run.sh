@@ -9,7 +9,9 @@ pass=0 fail=0
 check() {
     if [ "$1" = "$2" ]; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL: $1"; fi
 }
-check "$(curl -s -H 'Content-Type: application/json' -d '{"Status":0}' $u)" '{"Status":0,"Message":null,"AppendData":{"UserName":"张三","Age":20,"BirthDay":"1995-01-01T00:00:00"}}'
+ok='{"Status":0,"Message":null,"AppendData":{"UserName":"张三","Age":20,"BirthDay":"1995-01-01T00:00:00"}}'
+check "$(curl -s -H 'Content-Type: application/json' -d '{"Status":0}' $u)" "$ok"
+check "$(curl -s -H 'Content-Type: application/json; charset=utf-8' -d '{"Status":0}' $u)" "$ok"
 check "$(curl -s $u)" '{"Status":1,"Message":"context.Request.ContentType==\"application/json\"&&context.Request.RequestType==\"POST\"","AppendData":null}'
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]

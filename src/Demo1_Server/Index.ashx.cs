@@ -16,7 +16,7 @@ namespace Demo1_Server
         {
             OperationResult result;
             ResponseModel responseModel = new ResponseModel();
-            if (context.Request.ContentType == "application/json" && context.Request.RequestType == "POST")
+            if (context.Request.ContentType.Split(';')[0].Trim() == "application/json" && context.Request.RequestType == "POST")
             {
                 Stream stream = context.Request.InputStream;
                 using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
