@@ -18,8 +18,7 @@ namespace Demo1_Server
             ResponseModel responseModel = new ResponseModel();
             if (context.Request.ContentType.Split(';')[0].Trim() == "application/json" && context.Request.RequestType == "POST")
             {
-                Stream stream = context.Request.InputStream;
-                using (StreamReader sr = new StreamReader(stream, Encoding.UTF8))
+                using (StreamReader sr = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 {
                     string json = sr.ReadToEnd();
                     result = JsonConvert.DeserializeObject<OperationResult>(json);
